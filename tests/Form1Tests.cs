@@ -96,9 +96,14 @@ namespace WelneVia.Tests
 			return File.ReadAllLines(Path.Combine(game, "Mods", "mod_order.txt"));
 		}
 
-		private static string[] Dirs(string game)
+		/// <summary>
+		/// The mods left, alike in the grid, in mod_order.txt and on disk.
+		/// </summary>
+		private static void AssertModsLeft(Form form, string game, params string[] mods)
 		{
-			return Directory.GetDirectories(Path.Combine(game, "Mods")).Select(Path.GetFileName).OrderBy(name => name).ToArray();
+			CollectionAssert.AreEqual(mods, Folders(form));
+			CollectionAssert.AreEqual(mods, Order(game));
+			CollectionAssert.AreEqual(mods, Directory.GetDirectories(Path.Combine(game, "Mods")).Select(Path.GetFileName).OrderBy(name => name));
 		}
 
 		private static void Select(Form form, params int[] rows)
@@ -305,9 +310,7 @@ namespace WelneVia.Tests
 			Answering("Yes", () => RightClick(form, "DelMod"));
 			Select(form, 0, 2);
 			Answering("Yes", () => RightClick(form, "DelMods"));
-			CollectionAssert.AreEqual(new[] {"c"}, Folders(form));
-			CollectionAssert.AreEqual(new[] {"c"}, Order(game));
-			CollectionAssert.AreEqual(new[] {"c"}, Dirs(game));
+			AssertModsLeft(form, game, "c");
 		}
 
 		[Test]
@@ -317,14 +320,10 @@ namespace WelneVia.Tests
 			var form = Start(game);
 			Select(form, 0, 2);
 			Answering("No", () => Call(form, "dataGridView1_KeyUp", new KeyEventArgs(Keys.Delete)));
-			CollectionAssert.AreEqual(new[] {"a", "b", "c"}, Folders(form));
-			CollectionAssert.AreEqual(new[] {"a", "b", "c"}, Order(game));
-			CollectionAssert.AreEqual(new[] {"a", "b", "c"}, Dirs(game));
+			AssertModsLeft(form, game, "a", "b", "c");
 			Select(form, 0, 2);
 			Answering("Yes", () => Call(form, "dataGridView1_KeyUp", new KeyEventArgs(Keys.Delete)));
-			CollectionAssert.AreEqual(new[] {"b"}, Folders(form));
-			CollectionAssert.AreEqual(new[] {"b"}, Order(game));
-			CollectionAssert.AreEqual(new[] {"b"}, Dirs(game));
+			AssertModsLeft(form, game, "b");
 		}
 
 		[Test]
