@@ -220,6 +220,18 @@ namespace WelneVia.Tests
 		}
 
 		[Test]
+		public void StartWhereModsCantBeMadeStopsAndStillSavesTheGameFolder()
+		{
+			var file = Path.Combine(Game(null), "not a folder");
+			File.WriteAllText(file, "");
+			Form1 form = null;
+			Answering("OK", () => form = Start(file));
+			Assert.AreEqual(0, Grid(form).Rows.Count);
+			Settings.Reload();
+			Assert.AreEqual(file, Settings["Path"]);
+		}
+
+		[Test]
 		public void FolderButtonShowsSavesAndListsTheChosenGameFolder()
 		{
 			var form = Start(Game(null, "a"));
