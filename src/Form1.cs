@@ -17,6 +17,7 @@ namespace WelneVia
 		private static string _path;
 		private int _directoryCount;
 		private DataTable dt = new DataTable();
+		private ContextMenuStrip _menu;
 
 		public Form1()
 		{
@@ -201,7 +202,16 @@ namespace WelneVia
 				// A null resolver means the manifest's DTD or external entities are not fetched
 				// while loading.
 				doc.XmlResolver = null;
-				doc.Load(path);
+				try
+				{
+					doc.Load(path);
+				}
+				catch (XmlException)
+				{
+					// A malformed manifest is read as one with no info, so the mod is listed under
+					// its folder.
+					doc.LoadXml("<kcd_mod/>");
+				}
 				if (doc.DocumentElement != null && doc.DocumentElement.SelectSingleNode("/kcd_mod/info/name") == null)
 				{
 					if (Path.GetDirectoryName(path) != null) s[0] = "Folder: " + Path.GetDirectoryName(path);
@@ -332,12 +342,13 @@ namespace WelneVia
 			}
 
 			// Ascending order lets upper rows move first, so each one takes the slot above it
-			// before the next row follows. A row already at the top is skipped.
+			// before the next row follows. Rows already at the top, and selected rows right under
+			// them, are skipped.
 			selectedIndexes.Sort(DataGridViewRowIndexCompare);
 			for (var i = 0; i <= selectedIndexes.Count - 1; i++)
 			{
 				var rowToMove = selectedIndexes[i].Index;
-				if (rowToMove <= 0)
+				if (rowToMove <= i)
 				{
 					continue;
 				}
@@ -376,12 +387,12 @@ namespace WelneVia
 				selectedIndexes.Add(r);
 			}
 			selectedIndexes.Sort(DataGridViewRowIndexCompare);
-			// Walks from the bottom up for the same reason when moving down. The last row is
-			// skipped.
+			// Walks from the bottom up for the same reason when moving down. Rows already at the
+			// bottom, and selected rows right above them, are skipped.
 			for (var i = selectedIndexes.Count - 1; i >= 0; i--)
 			{
 				var rowToMove = selectedIndexes[i].Index;
-                if (rowToMove <= dataGridView1.Rows.Count - 1 && rowToMove != dataGridView1.Rows.Count - 1)
+                if (rowToMove <= dataGridView1.Rows.Count - 1 && rowToMove < dataGridView1.Rows.Count - selectedIndexes.Count + i)
                 {
                     dataGridView1.Rows.Remove(selectedIndexes[i]);
                     if (rowToMove == dataGridView1.Rows.Count)
@@ -466,7 +477,9 @@ namespace WelneVia
 			{
 				if (dataGridView1.SelectedRows.Count > 0)
 				{
-					var menu = new ContextMenuStrip();
+					// The menu of the last right click is closed by now and is disposed.
+					_menu?.Dispose();
+					var menu = _menu = new ContextMenuStrip();
 					menu.ItemClicked += menu_ItemClicked;
 					if (dataGridView1.SelectedRows.Count == 1)
 					{
@@ -551,8 +564,9 @@ namespace WelneVia
 				    "Almevo's KDC Mods Manager", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 			{
 				// Each mod's folder is deleted recursively, its line is dropped from the order
-				// file, and then its row is removed. If one step throws, the loop stops there and
-				// earlier mods stay deleted.
+				// file when there is one, and then its row is removed. If one step throws, the loop
+				// stops there, earlier mods stay deleted, and only the error is shown.
+				var deleted = false;
 				try
 				{
 					var i = 0;
@@ -563,10 +577,14 @@ namespace WelneVia
 					foreach (var s in mods)
 					{
 						Directory.Delete(Path.GetFullPath(_path + "\\" + s), true);
-						DeleteLinesFromFile(s, Path.GetFullPath(_path + "\\" + "mod_order.txt"));
+						if (File.Exists(Path.GetFullPath(_path + "\\" + "mod_order.txt")))
+						{
+							DeleteLinesFromFile(s, Path.GetFullPath(_path + "\\" + "mod_order.txt"));
+						}
 						dataGridView1.Rows.Remove(rowsToRemove[i]);
 						i++;
 					}
+					deleted = true;
 				}
 				catch (Exception)
 				{
@@ -578,8 +596,11 @@ namespace WelneVia
 					dataGridView1.Refresh();
 					dataGridView1.ClearSelection();
 					CountEnabledMods();
-					MessageBox.Show("Mods Deleted!", "Almevo's KDC Mods Manager", MessageBoxButtons.OK,
-						MessageBoxIcon.Asterisk);
+					if (deleted)
+					{
+						MessageBox.Show("Mods Deleted!", "Almevo's KDC Mods Manager", MessageBoxButtons.OK,
+							MessageBoxIcon.Asterisk);
+					}
 				}
 			}
 		}

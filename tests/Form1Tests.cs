@@ -184,16 +184,19 @@ namespace WelneVia.Tests
 		[Test]
 		public void StartListsOrderedModsCheckedThenUnlistedOnesAndPrunesTheOrderFile()
 		{
-			var game = Game(new[] {"b", "gone", "a"}, "a", "b", "c");
+			var game = Game(new[] {"b", "gone", "a"}, "a", "b", "c", "d");
 			Directory.CreateDirectory(Path.Combine(game, "Mods", "no manifest"));
 			File.WriteAllText(Path.Combine(game, "Mods", "c", "mod.manifest"), "<kcd_mod><info><author>c author</author></info></kcd_mod>");
+			File.WriteAllText(Path.Combine(game, "Mods", "d", "mod.manifest"), "<kcd_mod><info><name>d");
 			var form = Start(game);
-			CollectionAssert.AreEqual(new[] {"b", "a", "c"}, Folders(form));
-			CollectionAssert.AreEqual(new[] {true, true, false}, Checks(form));
+			CollectionAssert.AreEqual(new[] {"b", "a", "c", "d"}, Folders(form));
+			CollectionAssert.AreEqual(new[] {true, true, false, false}, Checks(form));
 			CollectionAssert.AreEqual(new[] {"a name", "a description", "a author", "a version", "a date"},
 				Grid(form).Rows[1].Cells.Cast<DataGridViewCell>().Skip(1).Take(5).Select(cell => cell.Value));
 			CollectionAssert.AreEqual(new[] {"Folder: " + Path.Combine(game, "Mods", "c"), "", "c author", "", ""},
 				Grid(form).Rows[2].Cells.Cast<DataGridViewCell>().Skip(1).Take(5).Select(cell => cell.Value));
+			CollectionAssert.AreEqual(new[] {"Folder: " + Path.Combine(game, "Mods", "d"), "", "", "", ""},
+				Grid(form).Rows[3].Cells.Cast<DataGridViewCell>().Skip(1).Take(5).Select(cell => cell.Value));
 			CollectionAssert.AreEqual(new[] {"b", "a"}, Order(game));
 		}
 
@@ -316,13 +319,18 @@ namespace WelneVia.Tests
 		[Test]
 		public void DeleteModAndDeleteModsAnsweredYesRemoveFoldersLinesAndRows()
 		{
-			var game = Game(new[] {"a", "b", "c", "d"}, "a", "b", "c", "d");
+			var game = Game(new[] {"a", "b", "c", "d", "e"}, "a", "b", "c", "d", "e");
 			var form = Start(game);
 			Select(form, 1);
 			Answering("Yes", () => RightClick(form, "DelMod"));
 			Select(form, 0, 2);
 			Answering("Yes", () => RightClick(form, "DelMods"));
-			AssertModsLeft(form, game, "c");
+			AssertModsLeft(form, game, "c", "e");
+			File.Delete(Path.Combine(game, "Mods", "mod_order.txt"));
+			Select(form, 0, 1);
+			Answering("Yes", () => RightClick(form, "DelMods"));
+			CollectionAssert.IsEmpty(Folders(form));
+			CollectionAssert.IsEmpty(Directory.GetFileSystemEntries(Path.Combine(game, "Mods")));
 		}
 
 		[Test]
