@@ -506,32 +506,33 @@ namespace WelneVia
 			switch (item)
 			{
 				case "CopyMod":
-					Clipboard.SetText(dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells[1].Value
-						.ToString());
+					// SetDataObject also copies an empty field, which SetText refuses with an exception.
+					Clipboard.SetDataObject(dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells[1].Value
+						.ToString(), true);
 					MessageBox.Show("Mod's Name Copied!", "Almevo's KDC Mods Manager", MessageBoxButtons.OK,
 						MessageBoxIcon.Asterisk);
 					return;
 				case "CopyDesc":
-					Clipboard.SetText(dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells[2].Value
-						.ToString());
+					Clipboard.SetDataObject(dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells[2].Value
+						.ToString(), true);
 					MessageBox.Show("Mod's Description Copied!", "Almevo's KDC Mods Manager", MessageBoxButtons.OK,
 						MessageBoxIcon.Asterisk);
 					return;
 				case "CopyAuthor":
-					Clipboard.SetText(dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells[3].Value
-						.ToString());
+					Clipboard.SetDataObject(dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells[3].Value
+						.ToString(), true);
 					MessageBox.Show("Mod's Author Copied!", "Almevo's KDC Mods Manager", MessageBoxButtons.OK,
 						MessageBoxIcon.Asterisk);
 					return;
 				case "CopyVer":
-					Clipboard.SetText(dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells[4].Value
-						.ToString());
+					Clipboard.SetDataObject(dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells[4].Value
+						.ToString(), true);
 					MessageBox.Show("Mod's Version Copied!", "Almevo's KDC Mods Manager", MessageBoxButtons.OK,
 						MessageBoxIcon.Asterisk);
 					return;
 				case "CopyDt":
-					Clipboard.SetText(dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells[5].Value
-						.ToString());
+					Clipboard.SetDataObject(dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells[5].Value
+						.ToString(), true);
 					MessageBox.Show("Mod's Created On Copied!", "Almevo's KDC Mods Manager", MessageBoxButtons.OK,
 						MessageBoxIcon.Asterisk);
 					return;

@@ -298,7 +298,8 @@ namespace WelneVia.Tests
 		[Test]
 		public void CopyItemsPutTheSelectedModsFieldsOnTheClipboard()
 		{
-			var form = Start(Game(null, "a", "b"));
+			var game = Game(null, "a", "b");
+			var form = Start(game);
 			Select(form, 1);
 			var copied = new Dictionary<string, string>
 			{
@@ -314,6 +315,11 @@ namespace WelneVia.Tests
 				Answering("OK", () => RightClick(form, item.Key));
 				Assert.AreEqual(item.Value, Clipboard.GetText(), item.Key);
 			}
+			File.WriteAllText(Path.Combine(game, "Mods", "a", "mod.manifest"), "<kcd_mod><info><name>a name</name></info></kcd_mod>");
+			Click(form, "btRefresh");
+			Select(form, 0);
+			Answering("OK", () => RightClick(form, "CopyDesc"));
+			Assert.AreEqual("", Clipboard.GetText());
 		}
 
 		[Test]
