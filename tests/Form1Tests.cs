@@ -299,6 +299,7 @@ namespace WelneVia.Tests
 		public void CopyItemsPutTheSelectedModsFieldsOnTheClipboard()
 		{
 			var game = Game(null, "a", "b");
+			File.WriteAllText(Path.Combine(game, "Mods", "a", "mod.manifest"), "<kcd_mod><info><name>a name</name></info></kcd_mod>");
 			var form = Start(game);
 			Select(form, 1);
 			var copied = new Dictionary<string, string>
@@ -315,8 +316,6 @@ namespace WelneVia.Tests
 				Answering("OK", () => RightClick(form, item.Key));
 				Assert.AreEqual(item.Value, Clipboard.GetText(), item.Key);
 			}
-			File.WriteAllText(Path.Combine(game, "Mods", "a", "mod.manifest"), "<kcd_mod><info><name>a name</name></info></kcd_mod>");
-			Click(form, "btRefresh");
 			Select(form, 0);
 			Answering("OK", () => RightClick(form, "CopyDesc"));
 			Assert.AreEqual("", Clipboard.GetText());
