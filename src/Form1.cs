@@ -463,6 +463,8 @@ namespace WelneVia
 						outputFile.WriteLine(row.Cells[6].Value);
 					}
 				}
+				// Flushed so the file already holds the order while the box says it is saved.
+				outputFile.Flush();
 				MessageBox.Show("Mods Saved!", "Almevo's KDC Mods Manager", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 		}

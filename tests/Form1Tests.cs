@@ -152,10 +152,10 @@ namespace WelneVia.Tests
 		}
 
 		/// <summary>
-		/// Runs the action while a timer clicks the answer, or OK, on each box that opens, and
-		/// points the folder dialog at folder.
+		/// Runs the action while a timer clicks the answer, or OK, on each box that opens, after
+		/// calling opened, and points the folder dialog at folder.
 		/// </summary>
-		private static void Answering(string answer, Action action, string folder = null)
+		private static void Answering(string answer, Action action, string folder = null, Action opened = null)
 		{
 			using (var timer = new Timer {Interval = 50})
 			{
@@ -171,6 +171,10 @@ namespace WelneVia.Tests
 						var button = open.Controls.OfType<Button>().FirstOrDefault(b => b.Text == answer || b.Text == "OK");
 						if (button != null)
 						{
+							if (opened != null)
+							{
+								opened();
+							}
 							button.PerformClick();
 							return;
 						}
@@ -291,8 +295,9 @@ namespace WelneVia.Tests
 			var form = Start(game);
 			Select(form, 1);
 			Click(form, "btUp");
-			Answering("OK", () => Click(form, "btSave"));
-			CollectionAssert.AreEqual(new[] {"a", "b"}, Order(game));
+			string[] shown = null;
+			Answering("OK", () => Click(form, "btSave"), opened: () => shown = Order(game));
+			CollectionAssert.AreEqual(new[] {"a", "b"}, shown);
 		}
 
 		[Test]
