@@ -298,6 +298,7 @@ namespace WelneVia.Tests
 			string[] shown = null;
 			Answering("OK", () => Click(form, "btSave"), opened: () => shown = Order(game));
 			CollectionAssert.AreEqual(new[] {"a", "b"}, shown);
+			CollectionAssert.AreEqual(new[] {"a", "b"}, Order(game));
 		}
 
 		[Test]
